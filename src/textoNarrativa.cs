@@ -30,12 +30,14 @@ public class textoNarrativa : MonoBehaviour {
     }
 
     /// <summary>
-    /// Runs every frame, so the player stays frozen for as long as this component is enabled, Exit
-    /// included.
+    /// Holds the player still while the narrative panel is shown; after Exit its speed stands.
     /// </summary>
     void Update()
     {
-        player.GetComponent<Player3>().velocidade = 0f;
+        if (narrativa.activeSelf)
+        {
+            player.GetComponent<Player3>().velocidade = 0f;
+        }
     }
 
     /// <summary>
