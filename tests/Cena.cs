@@ -9,7 +9,8 @@ using Xunit;
 public abstract class Cena {
     protected Cena() {
         SceneManager.LoadScene("Teste");
-        Host.Run(1); // esgota as teclas soltas pelo teste anterior
+        foreach (KeyCode tecla in System.Enum.GetValues(typeof(KeyCode))) Host.Release(tecla);
+        Host.Run(1); // nenhuma tecla do teste anterior fica apertada
     }
 
     protected static GameObject Objeto(string nome, float x = 0, float y = 0, string tag = "Untagged") {
@@ -23,6 +24,26 @@ public abstract class Cena {
         colisor.radius = raio;
         colisor.isTrigger = trigger;
         return colisor;
+    }
+
+    // O player que os scripts procuram: tag Player e um colisor sólido.
+    protected static GameObject Jogador(float x = 0, float y = 0) {
+        var jogador = Objeto("Player", x, y, "Player");
+        Colisor(jogador);
+        return jogador;
+    }
+
+    // Aperta e solta a tecla num frame.
+    protected static void Aperta(KeyCode tecla) {
+        Host.Press(tecla);
+        Host.Run(1);
+        Host.Release(tecla);
+    }
+
+    protected static void Perto(Vector3 esperado, Vector3 real) {
+        Assert.Equal(esperado.x, real.x, 3);
+        Assert.Equal(esperado.y, real.y, 3);
+        Assert.Equal(esperado.z, real.z, 3);
     }
 
     protected static string CenaAtiva => SceneManager.GetActiveScene().name;
