@@ -19,11 +19,10 @@ public abstract class Cena {
         return objeto;
     }
 
-    protected static Collider2D Colisor(GameObject objeto, float raio = 0.5f, bool trigger = false) {
+    protected static void Colisor(GameObject objeto, float raio = 0.5f, bool trigger = false) {
         var colisor = objeto.AddComponent<Collider2D>();
         colisor.radius = raio;
         colisor.isTrigger = trigger;
-        return colisor;
     }
 
     // O player que os scripts procuram: tag Player e um colisor sólido.
@@ -31,6 +30,16 @@ public abstract class Cena {
         var jogador = Objeto("Player", x, y, "Player");
         Colisor(jogador);
         return jogador;
+    }
+
+    // Um objeto sólido com o script T que o player toca; devolve a cena que fica ativa.
+    protected static string CenaDepoisDoContato<T>() where T : MonoBehaviour, new() {
+        var saida = Objeto(typeof(T).Name, 0.5f, 0);
+        Colisor(saida);
+        saida.AddComponent<T>();
+        Jogador();
+        Host.Run(1);
+        return CenaAtiva;
     }
 
     // Aperta e solta a tecla num frame.

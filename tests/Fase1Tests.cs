@@ -175,11 +175,6 @@ public class Fase1Tests : Cena {
 
     [Fact]
     public void TransiFase_ContatoDoPlayerCarregaFase2() {
-        var saida = Objeto("TransiFase", 0.5f, 0);
-        Colisor(saida);
-        saida.AddComponent<TransiFase>();
-        Jogador();
-        Host.Run(1);
-        Assert.Equal("Fase2", CenaAtiva);
+        Assert.Equal("Fase2", CenaDepoisDoContato<TransiFase>());
     }
 }

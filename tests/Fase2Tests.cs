@@ -181,11 +181,6 @@ public class Fase2Tests : Cena {
 
     [Fact]
     public void Vencer_ContatoDoPlayerCarregaVencer() {
-        var saida = Objeto("Vencer", 0.5f, 0);
-        Colisor(saida);
-        saida.AddComponent<Vencer>();
-        Jogador();
-        Host.Run(1);
-        Assert.Equal("Vencer", CenaAtiva);
+        Assert.Equal("Vencer", CenaDepoisDoContato<Vencer>());
     }
 }
