@@ -48,10 +48,11 @@ for (int frame = 1; frame <= 1000 && SceneManager.GetActiveScene().name == "Fase
         Console.WriteLine($"frame {frame}: lure appears at {script.atract.transform.position}");
     }
     isca = script.atract.activeSelf;
-    if (frame % 10 == 0 && script.pedra.activeSelf) {
+    if (frame % 10 != 0) continue;
+    if (script.pedra.activeSelf) {
         Console.WriteLine($"frame {frame}: stone at {script.pedra.transform.position}");
     }
-    else if (frame % 10 == 0) {
+    else {
         float distancia = Vector2.Distance(dog.transform.position, player.transform.position);
         Console.WriteLine($"frame {frame}: dog at x {dog.transform.position.x:F2}, {distancia:F2} from the player");
     }
