@@ -26,8 +26,8 @@ public class Player2 : MonoBehaviour {
     // Update is called once per frame
     void Update() {
         movimentoPlayer(); 
-        // A coroutine is started every frame; while tocha is true, several of them overlap, and
-        // each one turns the torch off 10.3 s after its own start.
+        // Started every frame; the first one after touching Fire takes tocha, so each touch lights
+        // the torch once.
         StartCoroutine(acendeTocha()); // inicia uma co-roteina
         // Resetting after the movement means the axis locks only last within one frame, so
         // pressing two keys still can't move on a diagonal.
@@ -90,6 +90,7 @@ public class Player2 : MonoBehaviour {
     }
     IEnumerator acendeTocha() { // co-roteina que acende a vareta
         if (tocha) { // quando indica se o objeto esta colidindo com o "Fire"
+            tocha = false;  // funcionamento do acendedor da vareta 
             // Short delay before lighting, so contact with Fire doesn't show the flame on that
             // same frame.
             yield return new WaitForSeconds(0.3f);
@@ -100,7 +101,6 @@ public class Player2 : MonoBehaviour {
             vareta.gameObject.SetActive(false); 
             particle.gameObject.SetActive(false);
             luz.gameObject.SetActive(false);
-            tocha = false;  // funcionamento do acendedor da vareta 
         }
     }
 

@@ -37,6 +37,10 @@ public class Fase2Tests : Cena {
         Assert.True(player.vareta.activeSelf);
         Host.Run(60);
         Assert.False(player.vareta.activeSelf || player.particle.activeSelf || player.luz.activeSelf);
+        // tocar o fogo de novo acende a vareta outra vez por uns 10 s
+        Gatilho("fogo", "Fire");
+        Host.Run(30);
+        Assert.True(player.vareta.activeSelf);
 
         Gatilho("rake", "Rake");
         Host.Run(1);
