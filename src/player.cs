@@ -31,6 +31,7 @@ public class Player : MonoBehaviour {
     private Animator anim; // "maquina de animação" vai ficar trocando as animações 
     bool vertical = true; 
     bool horizontal = true;
+    int arremessos; // conta as pedras lançadas, só a sequencia da ultima mexe na pedra e no atract
 
     void Start() {
         anim = GetComponent<Animator>(); // anim é uma variavel do tipo "Animator" (component) e ela esta recebendo uma "maquina de animação" que esta no objeto no qual o script esta sendo utilizado
@@ -104,6 +105,7 @@ public class Player : MonoBehaviour {
     }
     IEnumerator atirarPedra() { // co-roteina que é chamada no inicio de cada frame para "checkar" se o player atirou alguma pedra
         if (Input.GetKeyDown(KeyCode.Space)) { // apertando espaço o player dispara uma pedra
+            int arremesso = ++arremessos;
             yield return new WaitForSeconds(0.1f);
             pedra.gameObject.SetActive(true); // ativa o gameobject pedraa
             // The X sign comes from localScale: for example 0.198 × 3 × -0.5 × 1 ≈ -0.30 when
@@ -115,13 +117,15 @@ public class Player : MonoBehaviour {
             // Flight time before the stone becomes a lure; the lure appears where the stone ended
             // up.
             yield return new WaitForSeconds(Random.Range(0.7f, 1.3f));
+            if (arremesso != arremessos) yield break; // outra pedra ja foi lançada
             atract.gameObject.SetActive(true); // ativa a caixa de alerta dos monstros
             atract.gameObject.transform.position = (Vector3)new Vector2(pedra.gameObject.transform.position.x, pedra.gameObject.transform.position.y);
             AudioSource.PlayClipAtPoint(pedrasom, pedra.transform.position); 
             pedra.gameObject.SetActive(false);
-            // The lure lasts 5 s; a second throw in that time reuses the same objects, so the
-            // older sequence turns off the newer lure.
+            // The lure lasts 5 s; a second throw in that time reuses the same objects, so only
+            // the newer sequence moves and turns off the lure.
             yield return new WaitForSeconds(5f);
+            if (arremesso != arremessos) yield break;
             atract.gameObject.SetActive(false);
         }
     }
