@@ -37,7 +37,7 @@ public class Fase2Tests : Cena {
         Assert.True(player.vareta.activeSelf);
         Host.Run(60);
         Assert.False(player.vareta.activeSelf || player.particle.activeSelf || player.luz.activeSelf);
-        // tocar o fogo de novo acende a vareta outra vez por uns 10 s
+        // tocar o fogo de novo, depois que a vareta apagou, acende ela outra vez
         Gatilho("fogo", "Fire");
         Host.Run(30);
         Assert.True(player.vareta.activeSelf);
