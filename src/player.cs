@@ -119,7 +119,7 @@ public class Player : MonoBehaviour {
             yield return new WaitForSeconds(Random.Range(0.7f, 1.3f));
             if (arremesso != arremessos) yield break; // outra pedra ja foi lançada
             atract.gameObject.SetActive(true); // ativa a caixa de alerta dos monstros
-            atract.gameObject.transform.position = (Vector3)new Vector2(pedra.gameObject.transform.position.x, pedra.gameObject.transform.position.y);
+            atract.gameObject.transform.position = new Vector2(pedra.gameObject.transform.position.x, pedra.gameObject.transform.position.y);
             AudioSource.PlayClipAtPoint(pedrasom, pedra.transform.position); 
             pedra.gameObject.SetActive(false);
             // The lure lasts 5 s; a second throw in that time reuses the same objects, so only
